@@ -180,10 +180,10 @@ namespace Brirevik.SimSuite.Common
                     if (deltaX < 0) theta += 180;
                 }
                 bearing = NormalizeHeading(360 - theta + 90);
-                
-                // magVar is added here and subtracted in GetDeltas, so the two round-trip.
-                bearing = NormalizeHeading(bearing + magVar);
             }
+            
+            // magVar is added here and subtracted in GetDeltas, so the two round-trip.
+            bearing = NormalizeHeading(bearing + magVar);
             return bearing;
         }
 

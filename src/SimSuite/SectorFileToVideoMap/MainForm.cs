@@ -350,7 +350,7 @@ namespace Brirevik.SimSuite.SectorFileToVideoMap {
             // only. videoMap.LongName itself is saved unchanged. For example, "A/B:C" is suggested
             // as "ABC.xml".
             String longName = videoMap.LongName;
-            char[] invalidChars = Path.GetInvalidFileNameChars();
+            char[] invalidChars = System.IO.Path.GetInvalidFileNameChars();
             foreach (char c in invalidChars)
                 longName = longName.Replace(c.ToString(), "");
             
