@@ -95,7 +95,7 @@ namespace Brirevik.FlightSim.SectorFile
                 {
                     case "INFO":
                         mInfo = new SectorInfo();
-                        mInfo.Scale = 1;
+                        mInfo.Scale = 1; // the scale line may be missing
                         mInfoLines = 0;
                         break;
                     case "VOR": case "NDB": case "AIRPORT": case "RUNWAY": case "FIXES":
