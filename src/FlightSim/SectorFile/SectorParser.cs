@@ -204,7 +204,7 @@ namespace Brirevik.FlightSim.SectorFile
         }
 
         /// <summary>
-        /// [INFO] holds its values one a line, in a fixed order.
+        /// [INFO] holds its values one per line, in a fixed order.
         /// </summary>
         private void ParseInfoLine(string line)
         {
