@@ -455,13 +455,12 @@ namespace Brirevik.SimSuite.Common {
         }
         
         /// <summary>
-        /// The cast throws InvalidCastException when obj is not a WorldPoint, and throws
-        /// NullReferenceException when obj is null. It does not return false in either case.
+        /// Returns false when obj is null or not a WorldPoint.
         /// Coordinates are compared with exact double equality, so values that differ only by
         /// rounding are unequal.
         /// </summary>
         public override bool Equals(object obj) {
-            return ((double)(((WorldPoint)(obj)).Lon) == this.Lon) 
+            return (obj is WorldPoint) && ((double)(((WorldPoint)(obj)).Lon) == this.Lon) 
                         && ((double)(((WorldPoint)(obj)).Lat) == this.Lat);
         }
         
@@ -937,11 +936,10 @@ namespace Brirevik.SimSuite.Common {
         }
         
         /// <summary>
-        /// Returns the reference-based hash from object, so two plans that Equals reports as equal
-        /// can hash differently. Hash-based collections will not treat them as the same key.
+        /// Hashes fields that Equals compares, so two plans that Equals reports as equal hash alike.
         /// </summary>
         public override int GetHashCode() {
-            return base.GetHashCode();
+            return string.Concat(this.DepartureAirport, this.DestinationAirport, this.Route).GetHashCode();
         }
     }
 }

@@ -260,11 +260,11 @@ namespace Brirevik.SimSuite.SectorFileToVideoMap {
             videoMap.LongName = txtLongName.Text;
             
             if (chkIncludeGeo.Checked) {
-                // Reverse works in place, so mGeo's order flips on every save with GEO checked.
-                // Saving twice without reparsing writes the GEO lines in opposite orders, and
-                // nothing restores the parse order.
-                mGeo.Reverse();
-                foreach (ColoredSegment seg in mGeo) {
+                // A reversed copy is written, so mGeo keeps the parse order and every save writes
+                // the GEO lines in the same order.
+                List<ColoredSegment> geo = new List<ColoredSegment>(mGeo);
+                geo.Reverse();
+                foreach (ColoredSegment seg in geo) {
                     string colorKey = "";
                     // A segment with no color is written with a "BLACK" (0,0,0) entry, which is
                     // also added to the map's colors.

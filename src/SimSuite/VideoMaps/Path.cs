@@ -28,7 +28,7 @@ namespace Brirevik.SimSuite.VideoMaps
             set { mPoints = value; }
         }
 
-        public Path() { }
+        public Path() { mPoints = new List<WorldPoint>(); }
 
         public Path(bool closed, List<WorldPoint> points)
             : this()
