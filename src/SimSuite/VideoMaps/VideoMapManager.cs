@@ -116,12 +116,12 @@ namespace Brirevik.SimSuite.VideoMaps
                     {
                         try
                         {
-                            VideoMap trigger = SerializationUtils
+                            VideoMap videoMap = SerializationUtils
                                 .DeserializeObjectFromFile<VideoMap>(
                                     string.Format("{0}\\{1}.{2}", mDataPath, filename, FILE_EXTENSION)
                                 );
-                            mVideoMaps.Add(filename, trigger);
-                            mVideoMapsList.Add(trigger);
+                            mVideoMaps.Add(filename, videoMap);
+                            mVideoMapsList.Add(videoMap);
                         }
                         catch
                         {
@@ -150,10 +150,10 @@ namespace Brirevik.SimSuite.VideoMaps
                     {
                         try
                         {
-                            VideoMap trigger = SerializationUtils.DeserializeObjectFromFile<VideoMap>(filename);
+                            VideoMap videoMap = SerializationUtils.DeserializeObjectFromFile<VideoMap>(filename);
                             // Keyed by the path exactly as given.
-                            mVideoMaps.Add(filename, trigger);
-                            mVideoMapsList.Add(trigger);
+                            mVideoMaps.Add(filename, videoMap);
+                            mVideoMapsList.Add(videoMap);
                         }
                         catch
                         {
