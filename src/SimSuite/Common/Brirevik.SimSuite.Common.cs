@@ -263,7 +263,7 @@ namespace Brirevik.SimSuite.Common {
                 return this.lonField;
             }
             set {
-                this.lonField = (double)(value);
+                this.lonField = value;
             }
         }
         
@@ -276,7 +276,7 @@ namespace Brirevik.SimSuite.Common {
                 return this.latField;
             }
             set {
-                this.latField = (double)(value);
+                this.latField = value;
             }
         }
         
@@ -460,8 +460,8 @@ namespace Brirevik.SimSuite.Common {
         /// rounding are unequal.
         /// </summary>
         public override bool Equals(object obj) {
-            return (obj is WorldPoint) && ((double)(((WorldPoint)(obj)).Lon) == this.Lon) 
-                        && ((double)(((WorldPoint)(obj)).Lat) == this.Lat);
+            return (obj is WorldPoint) && (((WorldPoint)(obj)).Lon == this.Lon) 
+                        && (((WorldPoint)(obj)).Lat == this.Lat);
         }
         
         /// <summary>
