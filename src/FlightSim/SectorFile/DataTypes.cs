@@ -53,8 +53,7 @@ namespace Brirevik.FlightSim.SectorFile
         public Airport(string id, SectorPoint loc, int freq, AirspaceClass airspaceClass)
             : base(id, loc, freq)
         {
-            AirspaceClass = airspaceClass
-                ;
+            AirspaceClass = airspaceClass;
         }
     }
 
