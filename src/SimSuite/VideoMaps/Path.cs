@@ -6,8 +6,7 @@ using System.Xml.Serialization;
 namespace Brirevik.SimSuite.VideoMaps
 {
     /// <summary>
-    /// Ordered list of points. The parameterless constructor leaves Points null until it is set or
-    /// loaded.
+    /// Ordered list of points. The parameterless constructor starts with an empty list.
     /// </summary>
     [Serializable]
     public class Path : Element
